@@ -1,0 +1,140 @@
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace AllLastFriend
+{
+    /// <summary>
+    /// Three-player half-split rules, coloured from the non-dealer seat.
+    /// </summary>
+    class SanmaSeppanKoScoreColorList: ScoreColorListBase
+    {
+        private readonly List<ScoreValue> KoRon;
+        private readonly List<ScoreValue> KoTumo;
+        private readonly List<ScoreValue> KoManganRon;
+        private readonly List<ScoreValue> KoManganTumo;
+
+        public SanmaSeppanKoScoreColorList(PaymentScoreList originalScoreList)
+        {
+            KoRon = originalScoreList.KoRon();
+            KoTumo = originalScoreList.KoTumo();
+            KoManganRon = originalScoreList.KoManganRon();
+            KoManganTumo = originalScoreList.KoManganTumo();
+        }
+
+        public override ScoreColorCellStyleList ScoreColorList(ISetting setting)
+        {
+            //チェックしていない場合は空のスコアリスト
+            if (setting.ScoreColorChecked == false)
+            {
+                return GetEmptyScoreColorList();
+            }
+
+            // Appended in the same order as the table layout: ron, tsumo, mangan ron, mangan
+            // tsumo. This keeps each style aligned with its grid cell.
+            ScoreColorCellStyleList ScoreColorList = new ScoreColorCellStyleList();
+            ScoreColorList.AddRange(ScoreColorStyleRonList(KoRon, setting));
+            ScoreColorList.AddRange(ScoreColorStyleTumoList(KoTumo,setting));
+            ScoreColorList.AddRange(ScoreColorStyleRonList(KoManganRon,setting));
+            ScoreColorList.AddRange(ScoreColorStyleTumoList(KoManganTumo,setting));
+            return ScoreColorList;
+        }
+
+        protected override List<ScoreColorCellStyle> ScoreColorStyleRonList(ISetting setting)
+        {
+            return ScoreColorStyleRonList(KoRon, setting);
+        }
+
+        protected override List<ScoreColorCellStyle> ScoreColorStyleManganRonList(ISetting setting)
+        {
+            return ScoreColorStyleRonList(KoManganRon, setting);
+        }
+
+        protected override List<ScoreColorCellStyle> ScoreColorStyleTumoList(ISetting setting)
+        {
+            return ScoreColorStyleTumoList(KoTumo, setting);
+        }
+
+        protected override List<ScoreColorCellStyle> ScoreColorStyleManganTumoList(ISetting setting)
+        {
+            return ScoreColorStyleTumoList(KoManganTumo, setting);
+        }
+
+        /// <summary>
+        /// Later checks overwrite earlier ones. A cell that passes both checks ends with the
+        /// discard-win colour, and a tie colour overrides both.
+        /// </summary>
+        List<ScoreColorCellStyle> ScoreColorStyleRonList(List<ScoreValue> scoreList, ISetting setting)
+        {
+            var tempoScoreColorList = new List<ScoreColorCellStyle>();
+
+            foreach (var scoreValue in scoreList)
+            {
+                var scoreColorCellStyle = new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb()); //通常
+                //直撃
+                if (setting.Tensa <= scoreValue.GetOriginalScoreInt() * 2
+                    + riichibou * (int)setting.Kyoutaku
+                    + (int)setting.SanmaSeppanTsumibou * 2 * setting.Honba)
+                {
+                    scoreColorCellStyle = GetCyokugeiRonCellStyle(setting);
+                }
+
+                //仕掛けて直撃
+                if (setting.Tensa <= scoreValue.GetOriginalScoreInt()
+                    + riichibou * (int)setting.Kyoutaku
+                    + (int)setting.SanmaSeppanTsumibou * setting.Honba)
+                {
+                    scoreColorCellStyle = GetTacyaRonCellStyle(setting);
+                }
+
+                // The tie checks use the same sums as above, with equality in place of "at least".
+                if (setting.ScoreDoutenColorChecked)
+                {
+                    //同点直撃
+                    if (setting.Tensa == scoreValue.GetOriginalScoreInt() * 2
+                        + riichibou * (int)setting.Kyoutaku
+                        + (int)setting.SanmaSeppanTsumibou * 2 * setting.Honba)
+                    {
+                        scoreColorCellStyle = GetDoutenCyokugekiCellStyle(setting);
+                    }
+
+                    //仕掛けて同点直撃
+                    if (setting.Tensa == scoreValue.GetOriginalScoreInt()
+                        + riichibou * (int)setting.Kyoutaku
+                        + (int)setting.SanmaSeppanTsumibou * setting.Honba)
+                    {
+                        scoreColorCellStyle = GetDoutenTacyaRonCellStyle(setting);
+                    }
+                }
+
+                tempoScoreColorList.Add(scoreColorCellStyle);
+            }
+            return tempoScoreColorList; ;
+        }
+
+        List<ScoreColorCellStyle> ScoreColorStyleTumoList(List<ScoreValue> scoreList, ISetting setting)
+        {
+            var tempoScoreColorList = new List<ScoreColorCellStyle>();
+
+            foreach (var scoreValue in scoreList)
+            {
+                var scoreColorCellStyle = new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb()); //通常
+
+                //ツモ
+                if (setting.Tensa <= scoreValue.GetOneParsonScoreInt() * 3
+                    + riichibou * (int)setting.Kyoutaku + (int)setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
+                {
+                    scoreColorCellStyle = GetTumoCellStyle(setting);
+                }
+
+                //同点仕掛けて直撃
+                if (setting.ScoreDoutenColorChecked && setting.Tensa == scoreValue.GetOneParsonScoreInt() * 3
+                    + riichibou * (int)setting.Kyoutaku + (int)setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
+                {
+                    scoreColorCellStyle = GetDoutenTacyaRonCellStyle(setting);
+                }
+                tempoScoreColorList.Add(scoreColorCellStyle);
+            }
+            return tempoScoreColorList; ;
+        }
+    }
+}

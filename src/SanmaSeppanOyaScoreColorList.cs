@@ -1,0 +1,142 @@
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace AllLastFriend
+{
+    /// <summary>
+    /// Three-player half-split rules, coloured from the dealer seat, using the dealer block of the
+    /// table.
+    /// </summary>
+    internal class SanmaSeppanOyaScoreColorList : ScoreColorListBase
+    {
+        private readonly List<ScoreValue> oyaRon;
+        private readonly List<ScoreValue> oyaTumo;
+        private readonly List<ScoreValue> oyaManganRon;
+        private readonly List<ScoreValue> oyaManganTumo;
+
+        public SanmaSeppanOyaScoreColorList(PaymentScoreList originalScoreList)
+        {
+            oyaRon = originalScoreList.OyaRon();
+            oyaTumo = originalScoreList.OyaTumo();
+            oyaManganRon = originalScoreList.OyaManganRon();
+            oyaManganTumo = originalScoreList.OyaManganTumo();
+        }
+
+        public override ScoreColorCellStyleList ScoreColorList(ISetting setting)
+        {
+            //チェックしていない場合は空のスコアリスト
+            if (setting.ScoreColorChecked == false)
+            {
+                return GetEmptyScoreColorList();
+            }
+
+            // Appended in the same order as the table layout: ron, tsumo, mangan ron, mangan
+            // tsumo. This keeps each style aligned with its grid cell.
+            ScoreColorCellStyleList scoreColorList = new ScoreColorCellStyleList();
+            scoreColorList.AddRange(ScoreColorStyleRonList(oyaRon, setting));
+            scoreColorList.AddRange(ScoreColorStyleTumoList(oyaTumo, setting));
+            scoreColorList.AddRange(ScoreColorStyleRonList(oyaManganRon, setting));
+            scoreColorList.AddRange(ScoreColorStyleTumoList(oyaManganTumo, setting));
+            return scoreColorList;
+        }
+
+        protected override List<ScoreColorCellStyle> ScoreColorStyleRonList(ISetting setting)
+        {
+            return ScoreColorStyleRonList(oyaRon, setting);
+        }
+
+        protected override List<ScoreColorCellStyle> ScoreColorStyleManganRonList(ISetting setting)
+        {
+            return ScoreColorStyleRonList(oyaManganRon, setting);
+        }
+
+        protected override List<ScoreColorCellStyle> ScoreColorStyleTumoList(ISetting setting)
+        {
+            return ScoreColorStyleTumoList(oyaTumo, setting);
+        }
+
+        protected override List<ScoreColorCellStyle> ScoreColorStyleManganTumoList(ISetting setting)
+        {
+            return ScoreColorStyleTumoList(oyaManganTumo, setting);
+        }
+
+        /// <summary>
+        /// Later checks overwrite earlier ones. A cell that passes both checks ends with the
+        /// discard-win colour, and a tie colour overrides both.
+        /// </summary>
+        List<ScoreColorCellStyle> ScoreColorStyleRonList(List<ScoreValue> scoreList, ISetting setting)
+        {
+            var tempoScoreColorList = new List<ScoreColorCellStyle>();
+
+            foreach (var scoreValue in scoreList)
+            {
+                var scoreColorCellStyle = new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb()); //通常
+
+                //直撃
+                if (setting.Tensa <= scoreValue.GetOriginalScoreInt() * 2
+                    + riichibou * (int)setting.Kyoutaku
+                    + (int)setting.SanmaSeppanTsumibou * 2 * setting.Honba)
+                {
+                    scoreColorCellStyle = GetCyokugeiRonCellStyle(setting);
+                }
+
+                //仕掛けて直撃
+                if (setting.Tensa <= scoreValue.GetOriginalScoreInt()
+                    + riichibou * (int)setting.Kyoutaku
+                    + (int)setting.SanmaSeppanTsumibou * setting.Honba)
+                {
+                    scoreColorCellStyle = GetTacyaRonCellStyle(setting);
+                }
+
+                if (setting.ScoreDoutenColorChecked)
+                {
+                    //同点直撃
+                    if (setting.Tensa == scoreValue.GetOriginalScoreInt() * 2
+                        + riichibou * (int)setting.Kyoutaku
+                        + (int)setting.SanmaSeppanTsumibou * 2 * setting.Honba)
+                    {
+                        scoreColorCellStyle = GetDoutenCyokugekiCellStyle(setting);
+                    }
+
+                    //仕掛けて同点直撃
+                    if (setting.Tensa == scoreValue.GetOriginalScoreInt()
+                        + riichibou * (int)setting.Kyoutaku
+                        + (int)setting.SanmaSeppanTsumibou * setting.Honba)
+                    {
+                        scoreColorCellStyle = GetDoutenTacyaRonCellStyle(setting);
+                    }
+                }
+
+                tempoScoreColorList.Add(scoreColorCellStyle);
+            }
+            return tempoScoreColorList; ;
+        }
+
+        List<ScoreColorCellStyle> ScoreColorStyleTumoList(List<ScoreValue> scoreList, ISetting setting)
+        {
+            var tempoScoreColorList = new List<ScoreColorCellStyle>();
+
+            foreach (var scoreValue in scoreList)
+            {
+                var scoreColorCellStyle = new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb()); //通常
+
+                //ツモ
+                if (setting.Tensa <= scoreValue.GetOneParsonScoreInt() * 3
+                   + riichibou * (int)setting.Kyoutaku + (int)setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
+                {
+                    scoreColorCellStyle = GetTumoCellStyle(setting);
+                }
+
+                //同点ツモ
+                if (setting.ScoreDoutenColorChecked && setting.Tensa == scoreValue.GetOneParsonScoreInt() * 3
+                    + riichibou * (int)setting.Kyoutaku + (int)setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
+                {
+                    scoreColorCellStyle = GetDoutenTumoCellStyle(setting);
+                }
+
+                tempoScoreColorList.Add(scoreColorCellStyle);
+            }
+            return tempoScoreColorList; ;
+        }
+    }
+}

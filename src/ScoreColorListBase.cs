@@ -1,0 +1,213 @@
+using System.Collections.Generic;
+using System.Drawing;
+
+namespace AllLastFriend
+{
+    /// <summary>
+    /// Colours are stored as ARGB integers. An unset colour is Color.Empty.ToArgb(), which is 0.
+    /// </summary>
+    public class ScoreColorCellStyle
+    {
+        private int _foreColor;
+
+        private int _backColor;
+
+        public ScoreColorCellStyle(int foreColor,int BackColor)
+        {
+            _foreColor = foreColor;
+            _backColor = BackColor;
+        }
+
+        public ScoreColorCellStyle()
+        {
+        }
+
+        public int ForeColor { get => _foreColor; set => _foreColor = value; }
+        public int BackColor { get => _backColor; set => _backColor = value; }
+    }
+
+    public class ScoreColorCellStyleList
+    {
+        /// <summary>
+        /// 138 is only an initial capacity. The list grows past it if more styles are added.
+        /// </summary>
+        private readonly List<ScoreColorCellStyle> scoreColorCellStyleList = new List<ScoreColorCellStyle>(138);
+
+        public void Add(ScoreColorCellStyle scoreCellStyle)
+        {
+            scoreColorCellStyleList.Add(scoreCellStyle);
+        }
+
+        public void AddRange(List<ScoreColorCellStyle> list)
+        {
+            foreach (var item in list)
+            {
+                scoreColorCellStyleList.Add(item);
+            }
+        }
+
+        /// <summary>
+        /// Same order as the stored styles, so index i matches grid cell i.
+        /// </summary>
+        public List<string> ToStringBackColorList()
+        {
+            var backColorList = new List<string>();
+            foreach (var item in scoreColorCellStyleList)
+            {
+                backColorList.Add(item.BackColor.ToString());
+            }
+            return backColorList;
+        }
+
+        public List<string> ToStringForeColorList()
+        {
+            var ToStringForeColorList = new List<string>();
+            foreach (var item in scoreColorCellStyleList)
+            {
+                ToStringForeColorList.Add(item.ForeColor.ToString());
+            }
+            return ToStringForeColorList;
+        }
+
+        public List<int> GetBackColor()
+        {
+            var backColorList = new List<int>(138);
+            foreach (var item in scoreColorCellStyleList)
+            {
+                backColorList.Add(item.BackColor);
+            }
+            return backColorList;
+        }
+
+        public List<int> GetForeColor()
+        {
+            var foreColorList = new List<int>(138);
+            foreach (var item in scoreColorCellStyleList)
+            {
+                foreColorList.Add(item.ForeColor);
+            }
+            return foreColorList;
+        }
+    }
+
+    /// <summary>
+    /// A subclass colours every cell of one dealer or non-dealer block. The stick values below are
+    /// added to the payments before they are compared with the point gap.
+    /// </summary>
+    public abstract class ScoreColorListBase
+    {
+        /// <summary>
+        /// Each deposit stick counts 1000 for the winner. Each repeat counter counts 100 in this
+        /// base, though the three-player subclasses use their own per-type counter values.
+        /// </summary>
+        protected int riichibou = 1000;
+        protected int tsumibou = 100;
+
+        public abstract ScoreColorCellStyleList ScoreColorList(ISetting setting);
+
+        abstract protected List<ScoreColorCellStyle> ScoreColorStyleRonList(ISetting setting);
+        abstract protected List<ScoreColorCellStyle> ScoreColorStyleManganRonList(ISetting setting);
+        abstract protected List<ScoreColorCellStyle> ScoreColorStyleTumoList(ISetting setting);
+        abstract protected List<ScoreColorCellStyle> ScoreColorStyleManganTumoList(ISetting setting);
+
+        /// <summary>
+        /// 98 uncoloured cells, one per entry in a single block (44 + 44 + 5 + 5). This keeps the
+        /// grid size the same when colouring is off.
+        /// </summary>
+        protected ScoreColorCellStyleList GetEmptyScoreColorList()
+        {
+            var ScoreColorCellStyle = new ScoreColorCellStyleList();
+            for (int i = 0; i < 98; i++)
+            {
+                ScoreColorCellStyle.Add(new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb()));
+            }
+            return ScoreColorCellStyle;
+        }
+
+        protected ScoreColorCellStyle GetCyokugeiRonCellStyle(ISetting setting)
+        {
+            int foreColor = setting.CyokugekiRon.ForeColor;
+            int backColor = setting.CyokugekiRon.BackColor;
+
+            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
+
+            return tempoScoreColorCellStyle;
+        }
+
+        protected ScoreColorCellStyle GetTacyaRonCellStyle(ISetting setting)
+        {
+            int foreColor = setting.TacyaRon.ForeColor;
+            int backColor = setting.TacyaRon.BackColor;
+
+            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
+
+            return tempoScoreColorCellStyle;
+        }
+
+        protected ScoreColorCellStyle GetDoutenCyokugekiCellStyle(ISetting setting)
+        {
+            int foreColor = setting.DoutenCyokugeki.ForeColor;
+            int backColor = setting.DoutenCyokugeki.BackColor;
+
+            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
+            return tempoScoreColorCellStyle;
+        }
+
+        protected ScoreColorCellStyle GetDoutenTacyaRonCellStyle(ISetting setting)
+        {
+            int foreColor = setting.DoutenTacyaRon.ForeColor;
+            int backColor = setting.DoutenTacyaRon.BackColor;
+
+            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
+
+            return tempoScoreColorCellStyle;
+        }
+
+        protected ScoreColorCellStyle GetOyakaburiCellStyle(ISetting setting)
+        {
+            int foreColor = setting.Oyakaburi.ForeColor;
+            int backColor = setting.Oyakaburi.BackColor;
+
+            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
+
+            return tempoScoreColorCellStyle;
+        }
+
+        protected ScoreColorCellStyle GetTumoCellStyle(ISetting setting)
+        {
+            int foreColor = setting.Tumo.ForeColor;
+            int backColor = setting.Tumo.BackColor;
+
+            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
+
+            return tempoScoreColorCellStyle;
+        }
+
+        /// <summary>
+        /// Takes its colours from the DoutenCyokugeki setting.
+        /// </summary>
+        protected ScoreColorCellStyle GetDoutenOyakaburiCellStyle(ISetting setting)
+        {
+            int foreColor = setting.DoutenCyokugeki.ForeColor;
+            int backColor = setting.DoutenCyokugeki.BackColor;
+
+            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
+
+            return tempoScoreColorCellStyle;
+        }
+
+        /// <summary>
+        /// Takes its colours from the DoutenTacyaRon setting.
+        /// </summary>
+        protected ScoreColorCellStyle GetDoutenTumoCellStyle(ISetting setting)
+        {
+            int foreColor = setting.DoutenTacyaRon.ForeColor;
+            int backColor = setting.DoutenTacyaRon.BackColor;
+
+            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
+
+            return tempoScoreColorCellStyle;
+        }
+
+    }
+}
