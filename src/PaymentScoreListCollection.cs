@@ -25,12 +25,12 @@ namespace AllLastFriend
         {
             // A null field means the file has not been read yet. After the first read, later calls
             // return the same instance.
-            if (setting.MahjongType == MahjongType.四般東 && yonma == null)
+            if (setting.MahjongType == MahjongType.四麻 && yonma == null)
             {
                 yonma = ReadScoreFile("yonma_score.dat");
                 return yonma;
             }
-            else if (setting.MahjongType == MahjongType.四般東 && yonma != null)
+            else if (setting.MahjongType == MahjongType.四麻 && yonma != null)
             {
                 return yonma;
             }

@@ -18,11 +18,11 @@ namespace AllLastFriend
         public ScoreColorListBase GetScoreColorList(PaymentScoreList originalScore)
         {
             // Each class takes the dealer or non-dealer block from the payment table it is given.
-            if (_setting.MahjongType == MahjongType.四般東 && _setting.OyaKo == OyaKoType.親)
+            if (_setting.MahjongType == MahjongType.四麻 && _setting.OyaKo == OyaKoType.親)
             {
                 return new YonmaOyaScoreColorList(originalScore);
             }
-            else if (_setting.MahjongType == MahjongType.四般東 && _setting.OyaKo == OyaKoType.子)
+            else if (_setting.MahjongType == MahjongType.四麻 && _setting.OyaKo == OyaKoType.子)
             {
                 return new YonmaKoScoreColorList(originalScore);
             }
