@@ -35,6 +35,7 @@ namespace AllLastFriend
             this.toolStripMenuItemScoreColor = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemScoreDoutenColor = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemScoreTotalTumo = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemSetting = new System.Windows.Forms.ToolStripMenuItem();
             this.radioButtonOya = new System.Windows.Forms.RadioButton();
             this.radioButtonKo = new System.Windows.Forms.RadioButton();
             this.labelTensa = new System.Windows.Forms.Label();
@@ -106,7 +107,8 @@ namespace AllLastFriend
             this.toolStripMenuItemWindowsFront,
             this.toolStripMenuItemScoreColor,
             this.toolStripMenuItemScoreDoutenColor,
-            this.toolStripMenuItemScoreTotalTumo});
+            this.toolStripMenuItemScoreTotalTumo,
+            this.toolStripMenuItemSetting});
             this.toolStripMenuItemOption.Name = "toolStripMenuItemOption";
             this.toolStripMenuItemOption.Text = "オプション";
             // 
@@ -137,6 +139,12 @@ namespace AllLastFriend
             this.toolStripMenuItemScoreTotalTumo.Name = "toolStripMenuItemScoreTotalTumo";
             this.toolStripMenuItemScoreTotalTumo.Text = "ツモ合計表示";
             this.toolStripMenuItemScoreTotalTumo.CheckedChanged += new System.EventHandler(this.toolStripMenuItemScoreTotalTumo_CheckedChanged);
+            // 
+            // toolStripMenuItemSetting
+            // 
+            this.toolStripMenuItemSetting.Name = "toolStripMenuItemSetting";
+            this.toolStripMenuItemSetting.Text = "設定";
+            this.toolStripMenuItemSetting.Click += new System.EventHandler(this.toolStripMenuItemSetting_Click);
             // 
             // radioButtonOya
             // 
@@ -306,6 +314,7 @@ namespace AllLastFriend
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemScoreColor;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemScoreDoutenColor;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemScoreTotalTumo;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSetting;
         private System.Windows.Forms.RadioButton radioButtonOya;
         private System.Windows.Forms.RadioButton radioButtonKo;
         private System.Windows.Forms.Label labelTensa;

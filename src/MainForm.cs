@@ -78,6 +78,15 @@ namespace AllLastFriend
             RefreshScore();
         }
 
+        private void toolStripMenuItemSetting_Click(object sender, EventArgs e)
+        {
+            using (var settingForm = new SettingForm(_setting))
+            {
+                if (settingForm.ShowDialog(this) == DialogResult.OK)
+                    RefreshScore();
+            }
+        }
+
         private void radioButtonOya_CheckedChanged(object sender, EventArgs e)
         {
             _setting.OyaKo = radioButtonOya.Checked ? OyaKoType.親 : OyaKoType.子;

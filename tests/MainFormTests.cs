@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -166,6 +167,98 @@ namespace AllLastFriend.Tests
             Assert.False(read.ScoreColorChecked);
         }
 
+        [Fact]
+        public void SettingsDialogColoursTheReachedCells()
+        {
+            var setting = Open(new Setting());
+            Color offered = Color.Empty;
+
+            OnSettingDialog(dialog =>
+            {
+                dialog.ChooseColor = color => { offered = color; return Color.Lime; };
+                Find<Button>(dialog, "buttonTacyaRonBack").PerformClick();
+                Assert.Equal(Color.Lime.ToArgb(), Find<Label>(dialog, "labelTacyaRon").BackColor.ToArgb());
+                dialog.ChooseColor = color => Color.Red;
+                Find<Button>(dialog, "buttonTacyaRonFore").PerformClick();
+                Find<Button>(dialog, "buttonOK").PerformClick();
+            });
+
+            Assert.Equal(Color.FromArgb(255, 128, 255, 255).ToArgb(), offered.ToArgb());
+            Assert.Equal(Color.Lime.ToArgb(), setting.TacyaRon.BackColor);
+            Assert.Equal(Color.Lime.ToArgb(), Back(Ron, 2, 4));
+            Assert.Equal(Color.Red.ToArgb(), Find<DataGridView>(Ron)[4, 2].Style.ForeColor.ToArgb());
+            Assert.Equal(setting.CyokugekiRon.BackColor, Back(Ron, 2, 2));
+        }
+
+        [Fact]
+        public void SettingsDialogChangesTheThreePlayerCounterValue()
+        {
+            var setting = Open(new Setting { MahjongType = MahjongType.三麻折半 });
+            Find<NumericUpDown>("numericUpDownTensa").Value = 4300;
+            Find<NumericUpDown>("numericUpDownHonba").Value = 1;
+            Assert.Equal(setting.CyokugekiRon.BackColor, Back(Ron, 2, 3));
+
+            OnSettingDialog(dialog =>
+            {
+                Find<NumericUpDown>(dialog, "numericUpDownSanmaSeppan").Value = 500;
+                Find<Button>(dialog, "buttonOK").PerformClick();
+            });
+
+            Assert.Equal(500, setting.SanmaSeppanTsumibou);
+            Assert.Equal("1本場：500", Find<Label>("labelIpponba").Text);
+            Assert.Equal(setting.TacyaRon.BackColor, Back(Ron, 2, 3));
+            ClickCell(Ron, 2, 3);
+            Assert.Equal("直撃：8800　他家ロン：4400", Find<Label>("labelScoreText").Text);
+        }
+
+        [Fact]
+        public void SettingsDialogCancelChangesNothing()
+        {
+            var setting = Open(new Setting());
+
+            OnSettingDialog(dialog =>
+            {
+                dialog.ChooseColor = color => Color.Lime;
+                Find<Button>(dialog, "buttonTacyaRonBack").PerformClick();
+                Find<NumericUpDown>(dialog, "numericUpDownSanmaTumozon").Value = 1000;
+                Find<Button>(dialog, "buttonCancel").PerformClick();
+            });
+
+            Assert.Equal(Color.FromArgb(255, 128, 255, 255).ToArgb(), setting.TacyaRon.BackColor);
+            Assert.Equal(600, setting.SanmaTumozonTsumibou);
+            Assert.Equal(setting.TacyaRon.BackColor, Back(Ron, 2, 4));
+        }
+
+        /// <summary>
+        /// Opens the settings dialog from the menu and runs the action in it once it is shown;
+        /// a dialog the action leaves open is closed.
+        /// </summary>
+        private void OnSettingDialog(Action<SettingForm> action)
+        {
+            Exception error = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                timer.Stop();
+                var dialog = Application.OpenForms.OfType<SettingForm>().Single();
+                try
+                {
+                    action(dialog);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                if (dialog.DialogResult == DialogResult.None)
+                    dialog.Close();
+            };
+            timer.Start();
+            Menu("toolStripMenuItemSetting").PerformClick();
+            timer.Dispose();
+            if (error != null)
+                throw new Exception("in the settings dialog", error);
+        }
+
         private ISetting Open(ISetting setting)
         {
             form = new MainForm(setting);
@@ -175,7 +268,12 @@ namespace AllLastFriend.Tests
 
         private T Find<T>(string name) where T : Control
         {
-            return (T)form.Controls.Find(name, true)[0];
+            return Find<T>(form, name);
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
         }
 
         private ToolStripMenuItem Menu(string name)
