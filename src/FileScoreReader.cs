@@ -24,7 +24,7 @@ namespace AllLastFriend
 
         public OriginalScoreList Read()
         {
-            // A missing file only shows a message here. Execution then continues to open the file.
+            // A missing file shows a message and ends the program, as there is no table to show.
             try
             {
                 if (!File.Exists(_path + "\\" + _fileName))
@@ -33,11 +33,12 @@ namespace AllLastFriend
             catch (Exception)
             {
                 MessageBox.Show(_fileName + "が見つかりませんでした", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Environment.Exit(1);
             }
 
 
             OriginalScoreList scoreList = new OriginalScoreList();
-            var reader = new StreamReader(_path + "\\" + _fileName);
+            using var reader = new StreamReader(_path + "\\" + _fileName);
 
 
             while (!reader.EndOfStream)

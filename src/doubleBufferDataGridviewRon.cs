@@ -62,6 +62,10 @@ namespace AllLastFriend
             this[3, 0].Style.BackColor = setColor(colorList[3]);
             this[4, 0].Style.BackColor = setColor(colorList[4]);
             this[0, 1].Style.BackColor = setColor(colorList[5]);
+            this[1, 1].Style.BackColor = setColor(colorList[6]);
+            this[2, 1].Style.BackColor = setColor(colorList[7]);
+            this[3, 1].Style.BackColor = setColor(colorList[8]);
+            this[4, 1].Style.BackColor = setColor(colorList[9]);
             this[0, 2].Style.BackColor = setColor(colorList[10]);
             this[1, 2].Style.BackColor = setColor(colorList[11]);
             this[2, 2].Style.BackColor = setColor(colorList[12]);
@@ -108,6 +112,7 @@ namespace AllLastFriend
             this[3, 10].Style.BackColor = setColor(colorList[53]);
             this[4, 10].Style.BackColor = setColor(colorList[54]);
             this[0, 11].Style.BackColor = setColor(colorList[55]);
+            this[1, 11].Style.BackColor = setColor(colorList[56]);
             this[2, 11].Style.BackColor = setColor(colorList[57]);
             this[3, 11].Style.BackColor = setColor(colorList[58]);
             this[4, 11].Style.BackColor = setColor(colorList[59]);
