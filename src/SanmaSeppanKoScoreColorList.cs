@@ -72,16 +72,16 @@ namespace AllLastFriend
                 var scoreColorCellStyle = new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb()); //通常
                 //直撃
                 if (setting.Tensa <= scoreValue.GetOriginalScoreInt() * 2
-                    + riichibou * (int)setting.Kyoutaku
-                    + (int)setting.SanmaSeppanTsumibou * 2 * setting.Honba)
+                    + riichibou * setting.Kyoutaku
+                    + setting.SanmaSeppanTsumibou * 2 * setting.Honba)
                 {
                     scoreColorCellStyle = GetCyokugeiRonCellStyle(setting);
                 }
 
                 //仕掛けて直撃
                 if (setting.Tensa <= scoreValue.GetOriginalScoreInt()
-                    + riichibou * (int)setting.Kyoutaku
-                    + (int)setting.SanmaSeppanTsumibou * setting.Honba)
+                    + riichibou * setting.Kyoutaku
+                    + setting.SanmaSeppanTsumibou * setting.Honba)
                 {
                     scoreColorCellStyle = GetTacyaRonCellStyle(setting);
                 }
@@ -91,16 +91,16 @@ namespace AllLastFriend
                 {
                     //同点直撃
                     if (setting.Tensa == scoreValue.GetOriginalScoreInt() * 2
-                        + riichibou * (int)setting.Kyoutaku
-                        + (int)setting.SanmaSeppanTsumibou * 2 * setting.Honba)
+                        + riichibou * setting.Kyoutaku
+                        + setting.SanmaSeppanTsumibou * 2 * setting.Honba)
                     {
                         scoreColorCellStyle = GetDoutenCyokugekiCellStyle(setting);
                     }
 
                     //仕掛けて同点直撃
                     if (setting.Tensa == scoreValue.GetOriginalScoreInt()
-                        + riichibou * (int)setting.Kyoutaku
-                        + (int)setting.SanmaSeppanTsumibou * setting.Honba)
+                        + riichibou * setting.Kyoutaku
+                        + setting.SanmaSeppanTsumibou * setting.Honba)
                     {
                         scoreColorCellStyle = GetDoutenTacyaRonCellStyle(setting);
                     }
@@ -108,7 +108,7 @@ namespace AllLastFriend
 
                 tempoScoreColorList.Add(scoreColorCellStyle);
             }
-            return tempoScoreColorList; ;
+            return tempoScoreColorList;
         }
 
         List<ScoreColorCellStyle> ScoreColorStyleTumoList(List<ScoreValue> scoreList, ISetting setting)
@@ -121,20 +121,20 @@ namespace AllLastFriend
 
                 //ツモ
                 if (setting.Tensa <= scoreValue.GetOneParsonScoreInt() * 3
-                    + riichibou * (int)setting.Kyoutaku + (int)setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
+                    + riichibou * setting.Kyoutaku + setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
                 {
                     scoreColorCellStyle = GetTumoCellStyle(setting);
                 }
 
                 //同点仕掛けて直撃
                 if (setting.ScoreDoutenColorChecked && setting.Tensa == scoreValue.GetOneParsonScoreInt() * 3
-                    + riichibou * (int)setting.Kyoutaku + (int)setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
+                    + riichibou * setting.Kyoutaku + setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
                 {
                     scoreColorCellStyle = GetDoutenTacyaRonCellStyle(setting);
                 }
                 tempoScoreColorList.Add(scoreColorCellStyle);
             }
-            return tempoScoreColorList; ;
+            return tempoScoreColorList;
         }
     }
 }

@@ -74,16 +74,16 @@ namespace AllLastFriend
 
                 //直撃
                 if (setting.Tensa <= scoreValue.GetOriginalScoreInt() * 2
-                    + riichibou * (int)setting.Kyoutaku
-                    + (int)setting.SanmaSeppanTsumibou * 2 * setting.Honba)
+                    + riichibou * setting.Kyoutaku
+                    + setting.SanmaSeppanTsumibou * 2 * setting.Honba)
                 {
                     scoreColorCellStyle = GetCyokugeiRonCellStyle(setting);
                 }
 
                 //仕掛けて直撃
                 if (setting.Tensa <= scoreValue.GetOriginalScoreInt()
-                    + riichibou * (int)setting.Kyoutaku
-                    + (int)setting.SanmaSeppanTsumibou * setting.Honba)
+                    + riichibou * setting.Kyoutaku
+                    + setting.SanmaSeppanTsumibou * setting.Honba)
                 {
                     scoreColorCellStyle = GetTacyaRonCellStyle(setting);
                 }
@@ -92,16 +92,16 @@ namespace AllLastFriend
                 {
                     //同点直撃
                     if (setting.Tensa == scoreValue.GetOriginalScoreInt() * 2
-                        + riichibou * (int)setting.Kyoutaku
-                        + (int)setting.SanmaSeppanTsumibou * 2 * setting.Honba)
+                        + riichibou * setting.Kyoutaku
+                        + setting.SanmaSeppanTsumibou * 2 * setting.Honba)
                     {
                         scoreColorCellStyle = GetDoutenCyokugekiCellStyle(setting);
                     }
 
                     //仕掛けて同点直撃
                     if (setting.Tensa == scoreValue.GetOriginalScoreInt()
-                        + riichibou * (int)setting.Kyoutaku
-                        + (int)setting.SanmaSeppanTsumibou * setting.Honba)
+                        + riichibou * setting.Kyoutaku
+                        + setting.SanmaSeppanTsumibou * setting.Honba)
                     {
                         scoreColorCellStyle = GetDoutenTacyaRonCellStyle(setting);
                     }
@@ -109,7 +109,7 @@ namespace AllLastFriend
 
                 tempoScoreColorList.Add(scoreColorCellStyle);
             }
-            return tempoScoreColorList; ;
+            return tempoScoreColorList;
         }
 
         List<ScoreColorCellStyle> ScoreColorStyleTumoList(List<ScoreValue> scoreList, ISetting setting)
@@ -122,21 +122,21 @@ namespace AllLastFriend
 
                 //ツモ
                 if (setting.Tensa <= scoreValue.GetOneParsonScoreInt() * 3
-                   + riichibou * (int)setting.Kyoutaku + (int)setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
+                   + riichibou * setting.Kyoutaku + setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
                 {
                     scoreColorCellStyle = GetTumoCellStyle(setting);
                 }
 
                 //同点ツモ
                 if (setting.ScoreDoutenColorChecked && setting.Tensa == scoreValue.GetOneParsonScoreInt() * 3
-                    + riichibou * (int)setting.Kyoutaku + (int)setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
+                    + riichibou * setting.Kyoutaku + setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
                 {
                     scoreColorCellStyle = GetDoutenTumoCellStyle(setting);
                 }
 
                 tempoScoreColorList.Add(scoreColorCellStyle);
             }
-            return tempoScoreColorList; ;
+            return tempoScoreColorList;
         }
     }
 }

@@ -73,16 +73,16 @@ namespace AllLastFriend
 
                 //直撃
                 if (setting.Tensa <= scoreValue.GetOriginalScoreInt() * 2
-                    + riichibou * (int)setting.Kyoutaku
-                    + (int)setting.SanmaTumozonTsumibou * 2 * setting.Honba)
+                    + riichibou * setting.Kyoutaku
+                    + setting.SanmaTumozonTsumibou * 2 * setting.Honba)
                 {
                     scoreColorCellStyle = GetCyokugeiRonCellStyle(setting);
                 }
 
                 //仕掛けて直撃
                 if (setting.Tensa <= scoreValue.GetOriginalScoreInt()
-                    + riichibou * (int)setting.Kyoutaku
-                    + (int)setting.SanmaTumozonTsumibou * setting.Honba)
+                    + riichibou * setting.Kyoutaku
+                    + setting.SanmaTumozonTsumibou * setting.Honba)
                 {
                     scoreColorCellStyle = GetTacyaRonCellStyle(setting);
                 }
@@ -91,16 +91,16 @@ namespace AllLastFriend
                 {
                     //同点直撃
                     if (setting.Tensa == scoreValue.GetOriginalScoreInt() * 2
-                        + riichibou * (int)setting.Kyoutaku
-                        + (int)setting.SanmaTumozonTsumibou * 2 * setting.Honba)
+                        + riichibou * setting.Kyoutaku
+                        + setting.SanmaTumozonTsumibou * 2 * setting.Honba)
                     {
                         scoreColorCellStyle = GetDoutenCyokugekiCellStyle(setting);
                     }
 
                     //仕掛けて同点直撃
                     if (setting.Tensa == scoreValue.GetOriginalScoreInt()
-                        + riichibou * (int)setting.Kyoutaku
-                        + (int)setting.SanmaTumozonTsumibou * setting.Honba)
+                        + riichibou * setting.Kyoutaku
+                        + setting.SanmaTumozonTsumibou * setting.Honba)
                     {
                         scoreColorCellStyle = GetDoutenTacyaRonCellStyle(setting);
                     }
@@ -108,7 +108,7 @@ namespace AllLastFriend
 
                 tempoScoreColorList.Add(scoreColorCellStyle);
             }
-            return tempoScoreColorList; ;
+            return tempoScoreColorList;
         }
 
         List<ScoreColorCellStyle> ScoreColorStyleTumoList(List<ScoreValue> scoreList, ISetting setting)
@@ -121,16 +121,16 @@ namespace AllLastFriend
 
                 //おやかぶりツモ
                 if (setting.Tensa <= scoreValue.GetKoScoreInt() + scoreValue.GetOyaScoreInt() * 2
-                    + riichibou * (int)setting.Kyoutaku
-                    + (int)setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
+                    + riichibou * setting.Kyoutaku
+                    + setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
                 {
                     scoreColorCellStyle = GetOyakaburiCellStyle(setting);
                 }
 
                 //ツモ
                 if (setting.Tensa <= scoreValue.GetKoScoreInt() * 2 + scoreValue.GetOyaScoreInt()
-                    + riichibou * (int)setting.Kyoutaku
-                    + (int)setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
+                    + riichibou * setting.Kyoutaku
+                    + setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
                 {
                     scoreColorCellStyle = GetTumoCellStyle(setting);
                 }
@@ -141,16 +141,16 @@ namespace AllLastFriend
                 {
                     //子によるおやかぶり同点ツモ
                     if (setting.Tensa == scoreValue.GetKoScoreInt() + scoreValue.GetOyaScoreInt() * 2
-                        + riichibou * (int)setting.Kyoutaku
-                        + (int)setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
+                        + riichibou * setting.Kyoutaku
+                        + setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
                     {
                         scoreColorCellStyle = GetDoutenOyakaburiCellStyle(setting);
                     }
 
                     //同点ツモ
                     if (setting.Tensa == scoreValue.GetKoScoreInt() * 2 + scoreValue.GetOyaScoreInt()
-                        + riichibou * (int)setting.Kyoutaku
-                        + (int)setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
+                        + riichibou * setting.Kyoutaku
+                        + setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
                     {
                         scoreColorCellStyle = GetDoutenTumoCellStyle(setting);
                     }
@@ -158,7 +158,7 @@ namespace AllLastFriend
 
                 tempoScoreColorList.Add(scoreColorCellStyle);
             }
-            return tempoScoreColorList; ;
+            return tempoScoreColorList;
         }
     }
 }

@@ -74,16 +74,16 @@ namespace AllLastFriend
 
                 //直撃
                 if (setting.Tensa <= scoreValue.GetOriginalScoreInt() * 2
-                    + riichibou * (int)setting.Kyoutaku
-                    + (int)setting.SanmaTumozonTsumibou * 2 * setting.Honba)
+                    + riichibou * setting.Kyoutaku
+                    + setting.SanmaTumozonTsumibou * 2 * setting.Honba)
                 {
                     scoreColorCellStyle = GetCyokugeiRonCellStyle(setting);
                 }
 
                 //仕掛けて直撃
                 if (setting.Tensa <= scoreValue.GetOriginalScoreInt()
-                    + riichibou * (int)setting.Kyoutaku
-                    + (int)setting.SanmaTumozonTsumibou * setting.Honba)
+                    + riichibou * setting.Kyoutaku
+                    + setting.SanmaTumozonTsumibou * setting.Honba)
                 {
                     scoreColorCellStyle = GetTacyaRonCellStyle(setting);
                 }
@@ -92,16 +92,16 @@ namespace AllLastFriend
                 {
                     //同点直撃
                     if (setting.Tensa == scoreValue.GetOriginalScoreInt() * 2
-                        + riichibou * (int)setting.Kyoutaku
-                        + (int)setting.SanmaTumozonTsumibou * 2 * setting.Honba)
+                        + riichibou * setting.Kyoutaku
+                        + setting.SanmaTumozonTsumibou * 2 * setting.Honba)
                     {
                         scoreColorCellStyle = GetDoutenCyokugekiCellStyle(setting);
                     }
 
                     //仕掛けて同点直撃
                     if (setting.Tensa == scoreValue.GetOriginalScoreInt()
-                        + riichibou * (int)setting.Kyoutaku
-                        + (int)setting.SanmaTumozonTsumibou * setting.Honba)
+                        + riichibou * setting.Kyoutaku
+                        + setting.SanmaTumozonTsumibou * setting.Honba)
                     {
                         scoreColorCellStyle = GetDoutenTacyaRonCellStyle(setting);
                     }
@@ -109,7 +109,7 @@ namespace AllLastFriend
 
                 tempoScoreColorList.Add(scoreColorCellStyle);
             }
-            return tempoScoreColorList; ;
+            return tempoScoreColorList;
         }
 
         List<ScoreColorCellStyle> ScoreColorStyleTumoList(List<ScoreValue> scoreList, ISetting setting)
@@ -122,7 +122,7 @@ namespace AllLastFriend
 
                 //ツモ
                 if (setting.Tensa <= scoreValue.GetOneParsonScoreInt() * 3
-                    + riichibou * (int)setting.Kyoutaku + (int)setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
+                    + riichibou * setting.Kyoutaku + setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
                 {
                     scoreColorCellStyle = GetTumoCellStyle(setting);
                 }
@@ -130,13 +130,13 @@ namespace AllLastFriend
                 // An exact tie overrides the self-draw colour, but only when tie colouring is
                 // turned on.
                 if (setting.ScoreDoutenColorChecked && setting.Tensa == scoreValue.GetOneParsonScoreInt() * 3
-                    + riichibou * (int)setting.Kyoutaku + (int)setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
+                    + riichibou * setting.Kyoutaku + setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
                 {
                     scoreColorCellStyle = GetDoutenTumoCellStyle(setting);
                 }
                 tempoScoreColorList.Add(scoreColorCellStyle);
             }
-            return tempoScoreColorList; ;
+            return tempoScoreColorList;
         }
     }
 }
