@@ -360,7 +360,7 @@ namespace AllLastFriend
             // The payment list depends on the settings, so it is resolved once here. A later
             // change to the settings object only reaches this object through the _setting passed
             // on each ScoreColorList call.
-            _paymentScoreList = PaymentScoreListCollection.GetMahjangTypePaymentScoreList(_setting);
+            _paymentScoreList = PaymentScoreListCollection.GetMahjongTypePaymentScoreList(_setting);
             _scoreColorList = _paymentScoreFactory.GetScoreColorList(_paymentScoreList);
         }
 

@@ -21,7 +21,7 @@ namespace AllLastFriend
         /// </summary>
         /// <param name="setting">設定</param>
         /// <returns>設定で指定された麻雀の種別のスコアリスト</returns>
-        public static PaymentScoreList GetMahjangTypePaymentScoreList(ISetting setting)
+        public static PaymentScoreList GetMahjongTypePaymentScoreList(ISetting setting)
         {
             // A null field means the file has not been read yet. After the first read, later calls
             // return the same instance.

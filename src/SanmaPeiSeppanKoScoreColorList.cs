@@ -84,7 +84,7 @@ namespace AllLastFriend
                 // opponent. For example, a 3900 hit with no sticks closes a gap of up to 7800.
                 if (setting.Tensa <= item.GetOriginalScoreInt() * 2 + riichibou * setting.Kyoutaku + setting.SanmaPeiSeppanTsumibou * 2 * setting.Honba)
                 {
-                    style = GetCyokugeiRonCellStyle(setting);
+                    style = GetCyokugekiRonCellStyle(setting);
                 }
                 // The other-player ron needs the smaller total, so it replaces the direct-hit
                 // style whenever both conditions hold.

@@ -76,7 +76,7 @@ namespace AllLastFriend
                 // before sticks.
                 if (setting.Tensa <= item.GetOriginalScoreInt() * 2 + riichibou * setting.Kyoutaku + setting.SanmaPeiSeppanTsumibou * 2 * setting.Honba)
                 {
-                    style = GetCyokugeiRonCellStyle(setting);
+                    style = GetCyokugekiRonCellStyle(setting);
                 }
                 if (setting.Tensa <= item.GetOriginalScoreInt() + riichibou * setting.Kyoutaku + setting.SanmaPeiSeppanTsumibou * setting.Honba)
                 {
@@ -109,13 +109,13 @@ namespace AllLastFriend
                 ScoreColorCellStyle style = new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb());
                 // The one-player payment is multiplied by 3 to reach the threshold. For example,
                 // 2000 each is tested as 6000, plus sticks.
-                if (setting.Tensa <= item.GetOneParsonScoreInt() * 3 + riichibou * setting.Kyoutaku + setting.SanmaPeiSeppanTsumibou / 2 * 3 * setting.Honba)
+                if (setting.Tensa <= item.GetOnePersonScoreInt() * 3 + riichibou * setting.Kyoutaku + setting.SanmaPeiSeppanTsumibou / 2 * 3 * setting.Honba)
                 {
                     style = this.GetTumoCellStyle(setting);
                 }
                 if (setting.ScoreDoutenColorChecked)
                 {
-                    if (setting.Tensa == item.GetOneParsonScoreInt() * 3 + riichibou * setting.Kyoutaku + setting.SanmaPeiSeppanTsumibou / 2 * 3 * setting.Honba)
+                    if (setting.Tensa == item.GetOnePersonScoreInt() * 3 + riichibou * setting.Kyoutaku + setting.SanmaPeiSeppanTsumibou / 2 * 3 * setting.Honba)
                     {
                         style = this.GetDoutenTumoCellStyle(setting);
                     }

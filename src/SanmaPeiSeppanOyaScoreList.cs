@@ -53,7 +53,7 @@ namespace AllLastFriend
             }
             foreach (var item in oyaTumo)
             {
-                scoreList.Add((item.GetOneParsonScoreInt() * 2).ToString());
+                scoreList.Add((item.GetOnePersonScoreInt() * 2).ToString());
             }
             foreach (var item in oyaManganRon)
             {
@@ -61,7 +61,7 @@ namespace AllLastFriend
             }
             foreach (var item in oyaManganTumo)
             {
-                scoreList.Add((item.GetOneParsonScoreInt() * 2).ToString());
+                scoreList.Add((item.GetOnePersonScoreInt() * 2).ToString());
             }
 
             return scoreList;

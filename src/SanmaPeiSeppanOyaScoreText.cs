@@ -40,7 +40,7 @@ namespace AllLastFriend
                 {
                     // Dealer tsumo is shown as three one-player payments plus sticks. There is a
                     // single figure, so no oyakaburi text appears.
-                    return "ツモ：" + ((scoreValue.GetOneParsonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaPeiSeppanTsumibou / 2 * 3).ToString());
+                    return "ツモ：" + ((scoreValue.GetOnePersonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaPeiSeppanTsumibou / 2 * 3).ToString());
                 }
             }
             return null;
@@ -66,7 +66,7 @@ namespace AllLastFriend
             {
                 if (scoreValue.GridIndex == indexText)
                 {
-                    return "ツモ：" + ((scoreValue.GetOneParsonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaPeiSeppanTsumibou / 2 * 3).ToString());
+                    return "ツモ：" + ((scoreValue.GetOnePersonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaPeiSeppanTsumibou / 2 * 3).ToString());
                 }
             }
             return null;

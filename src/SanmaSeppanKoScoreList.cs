@@ -52,7 +52,7 @@ namespace AllLastFriend
             {
                 // Under split rules the tsumo total is counted as one share from each of two
                 // payers. For example, 1000 becomes 2000.
-                totalTumoList.Add((tumoScore.GetOneParsonScoreInt() * 2).ToString());
+                totalTumoList.Add((tumoScore.GetOnePersonScoreInt() * 2).ToString());
             }
 
             foreach (var manganRonScore in koManganRon)
@@ -62,7 +62,7 @@ namespace AllLastFriend
 
             foreach (var manganTumoScore in koManganTumo)
             {
-                totalTumoList.Add((manganTumoScore.GetOneParsonScoreInt() * 2).ToString());
+                totalTumoList.Add((manganTumoScore.GetOnePersonScoreInt() * 2).ToString());
             }
 
             return totalTumoList;

@@ -32,7 +32,7 @@ internal class SanmaSeppanKoScoreText : IScoreText
     {
         foreach (ScoreValue item in _paymentScoreList.KoTumo())
             if (item.GridIndex == indexText)
-                return "ツモ：" + (item.GetOneParsonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaSeppanTsumibou / 2 * 3).ToString();
+                return "ツモ：" + (item.GetOnePersonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaSeppanTsumibou / 2 * 3).ToString();
         return null;
     }
 
@@ -47,7 +47,7 @@ internal class SanmaSeppanKoScoreText : IScoreText
         // the ron text.
         foreach (ScoreValue item2 in list2)
             if (item2.GridIndex == indexText)
-                return "ツモ：" + (item2.GetOneParsonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaSeppanTsumibou / 2 * 3);
+                return "ツモ：" + (item2.GetOnePersonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaSeppanTsumibou / 2 * 3);
         return null;
     }
 

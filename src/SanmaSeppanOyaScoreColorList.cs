@@ -77,7 +77,7 @@ namespace AllLastFriend
                     + riichibou * setting.Kyoutaku
                     + setting.SanmaSeppanTsumibou * 2 * setting.Honba)
                 {
-                    scoreColorCellStyle = GetCyokugeiRonCellStyle(setting);
+                    scoreColorCellStyle = GetCyokugekiRonCellStyle(setting);
                 }
 
                 //仕掛けて直撃
@@ -121,14 +121,14 @@ namespace AllLastFriend
                 var scoreColorCellStyle = new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb()); //通常
 
                 //ツモ
-                if (setting.Tensa <= scoreValue.GetOneParsonScoreInt() * 3
+                if (setting.Tensa <= scoreValue.GetOnePersonScoreInt() * 3
                    + riichibou * setting.Kyoutaku + setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
                 {
                     scoreColorCellStyle = GetTumoCellStyle(setting);
                 }
 
                 //同点ツモ
-                if (setting.ScoreDoutenColorChecked && setting.Tensa == scoreValue.GetOneParsonScoreInt() * 3
+                if (setting.ScoreDoutenColorChecked && setting.Tensa == scoreValue.GetOnePersonScoreInt() * 3
                     + riichibou * setting.Kyoutaku + setting.SanmaSeppanTsumibou / 2 * 3 * setting.Honba)
                 {
                     scoreColorCellStyle = GetDoutenTumoCellStyle(setting);

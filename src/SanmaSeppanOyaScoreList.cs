@@ -52,7 +52,7 @@ namespace AllLastFriend
             {
                 // A dealer tsumo in three-player play has two payers, so the total is one share
                 // times two.
-                totalTumoList.Add((tumoScore.GetOneParsonScoreInt() * 2).ToString());
+                totalTumoList.Add((tumoScore.GetOnePersonScoreInt() * 2).ToString());
             }
 
             foreach (var manganRonScore in oyaManganRon)
@@ -62,7 +62,7 @@ namespace AllLastFriend
 
             foreach (var manganTumoScore in oyaManganTumo)
             {
-                totalTumoList.Add((manganTumoScore.GetOneParsonScoreInt() * 2).ToString());
+                totalTumoList.Add((manganTumoScore.GetOnePersonScoreInt() * 2).ToString());
             }
 
             return totalTumoList;

@@ -32,7 +32,7 @@ internal class SanmaSeppanOyaScoreText : IScoreText
     {
         foreach (ScoreValue item in _paymentScoreList.OyaTumo())
             if (item.GridIndex == indexText)
-                return "ツモ：" + (item.GetOneParsonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaSeppanTsumibou / 2 * 3).ToString();
+                return "ツモ：" + (item.GetOnePersonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaSeppanTsumibou / 2 * 3).ToString();
         return null;
     }
 
@@ -46,7 +46,7 @@ internal class SanmaSeppanOyaScoreText : IScoreText
         // Only reached when the index is not in the mangan ron list.
         foreach (ScoreValue item2 in list2)
             if (item2.GridIndex == indexText)
-                return "ツモ：" + (item2.GetOneParsonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaSeppanTsumibou / 2 * 3);
+                return "ツモ：" + (item2.GetOnePersonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaSeppanTsumibou / 2 * 3);
         return null;
     }
 

@@ -76,7 +76,7 @@ namespace AllLastFriend
                     + riichibou * setting.Kyoutaku
                     + setting.SanmaTumozonTsumibou * 2 * setting.Honba)
                 {
-                    scoreColorCellStyle = GetCyokugeiRonCellStyle(setting);
+                    scoreColorCellStyle = GetCyokugekiRonCellStyle(setting);
                 }
 
                 //仕掛けて直撃

@@ -77,7 +77,7 @@ namespace AllLastFriend
                     + riichibou * setting.Kyoutaku
                     + setting.SanmaTumozonTsumibou * 2 * setting.Honba)
                 {
-                    scoreColorCellStyle = GetCyokugeiRonCellStyle(setting);
+                    scoreColorCellStyle = GetCyokugekiRonCellStyle(setting);
                 }
 
                 //仕掛けて直撃
@@ -121,7 +121,7 @@ namespace AllLastFriend
                 var scoreColorCellStyle = new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb()); //通常
 
                 //ツモ
-                if (setting.Tensa <= scoreValue.GetOneParsonScoreInt() * 3
+                if (setting.Tensa <= scoreValue.GetOnePersonScoreInt() * 3
                     + riichibou * setting.Kyoutaku + setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
                 {
                     scoreColorCellStyle = GetTumoCellStyle(setting);
@@ -129,7 +129,7 @@ namespace AllLastFriend
 
                 // An exact tie overrides the self-draw colour, but only when tie colouring is
                 // turned on.
-                if (setting.ScoreDoutenColorChecked && setting.Tensa == scoreValue.GetOneParsonScoreInt() * 3
+                if (setting.ScoreDoutenColorChecked && setting.Tensa == scoreValue.GetOnePersonScoreInt() * 3
                     + riichibou * setting.Kyoutaku + setting.SanmaTumozonTsumibou / 2 * 3 * setting.Honba)
                 {
                     scoreColorCellStyle = GetDoutenTumoCellStyle(setting);

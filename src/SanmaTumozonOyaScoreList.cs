@@ -52,7 +52,7 @@ namespace AllLastFriend
             foreach (var tumoScore in oyaTumo)
             {
                 // With two payers in three-player play, the total is the "オール" amount times two.
-                totalTumoList.Add((tumoScore.GetOneParsonScoreInt() * 2).ToString());
+                totalTumoList.Add((tumoScore.GetOnePersonScoreInt() * 2).ToString());
             }
 
             foreach (var manganRonScore in oyaManganRon)
@@ -62,7 +62,7 @@ namespace AllLastFriend
 
             foreach (var manganTumoScore in oyaManganTumo)
             {
-                totalTumoList.Add((manganTumoScore.GetOneParsonScoreInt() * 2).ToString());
+                totalTumoList.Add((manganTumoScore.GetOnePersonScoreInt() * 2).ToString());
             }
 
             return totalTumoList;

@@ -30,7 +30,7 @@ internal class SanmaTumozonOyaScoreText : IScoreText
     {
         foreach (ScoreValue item in _paymentScoreList.OyaTumo())
             if (item.GridIndex == indexText)
-                return "ツモ：" + (item.GetOneParsonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaTumozonTsumibou / 2 * 3).ToString();
+                return "ツモ：" + (item.GetOnePersonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaTumozonTsumibou / 2 * 3).ToString();
         return null;
     }
 
@@ -44,7 +44,7 @@ internal class SanmaTumozonOyaScoreText : IScoreText
         // Reached only when the index is absent from the mangan ron list.
         foreach (ScoreValue item2 in list2)
             if (item2.GridIndex == indexText)
-                return "ツモ：" + (item2.GetOneParsonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaTumozonTsumibou / 2 * 3);
+                return "ツモ：" + (item2.GetOnePersonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaTumozonTsumibou / 2 * 3);
         return null;
     }
 

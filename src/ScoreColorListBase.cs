@@ -124,7 +124,7 @@ namespace AllLastFriend
             return ScoreColorCellStyle;
         }
 
-        protected ScoreColorCellStyle GetCyokugeiRonCellStyle(ISetting setting)
+        protected ScoreColorCellStyle GetCyokugekiRonCellStyle(ISetting setting)
         {
             int foreColor = setting.CyokugekiRon.ForeColor;
             int backColor = setting.CyokugekiRon.BackColor;

@@ -11,7 +11,7 @@ namespace AllLastFriend
 
         public ScoreListCollection GetScoreList()
         {
-            PaymentScoreList originalScoreList = PaymentScoreListCollection.GetMahjangTypePaymentScoreList(_setting);
+            PaymentScoreList originalScoreList = PaymentScoreListCollection.GetMahjongTypePaymentScoreList(_setting);
             ScoreList scoreList = new ScoreList(_setting, originalScoreList);
 
             // When the setting is on, tsumo cells show summed totals instead of the per-payer

@@ -16,7 +16,7 @@ public class ScoreTextUseCase
     {
         // A new factory and list are built on each call, so later setting changes are picked up.
         ScoreTextFactory scoreTextFactory = new ScoreTextFactory(_setting);
-        PaymentScoreList mahjangTypePaymentScoreList = PaymentScoreListCollection.GetMahjangTypePaymentScoreList(_setting);
-        return scoreTextFactory.GetScoreText(mahjangTypePaymentScoreList);
+        PaymentScoreList mahjongTypePaymentScoreList = PaymentScoreListCollection.GetMahjongTypePaymentScoreList(_setting);
+        return scoreTextFactory.GetScoreText(mahjongTypePaymentScoreList);
     }
 }

@@ -47,9 +47,9 @@ namespace AllLastFriend
             return -50000000;
         }
 
-        public int GetOneParsonScoreInt()
+        public int GetOnePersonScoreInt()
         {
-            if (int.TryParse(GetOneParsonScore(), out int score))
+            if (int.TryParse(GetOnePersonScore(), out int score))
             {
                 return score;
             }
@@ -87,7 +87,7 @@ namespace AllLastFriend
             return _score;
         }
 
-        public string GetOneParsonScore()
+        public string GetOnePersonScore()
         {
             if (_score.Contains("オール"))
             {

@@ -51,9 +51,9 @@ namespace AllLastFriend
         /// <summary> 今回の局の積み込んだ積み棒の本数 </summary>
         int Honba { get; set; }
         /// <summary> フォアカラー変換 </summary>
-        Color ToColorTachaRonFore();
+        Color ToColorTacyaRonFore();
         /// <summary> バックカラー変換 </summary>
-        Color ToColorTachaRonBack();
+        Color ToColorTacyaRonBack();
         /// <summary> フォアカラー変換 </summary>
         Color ToColorCyokugekiRonFore();
         /// <summary> バックカラー変換 </summary>
@@ -122,11 +122,11 @@ namespace AllLastFriend
         /// Reads through the property, so it throws NullReferenceException if TacyaRon has been set
         /// to null.
         /// </summary>
-        public Color ToColorTachaRonFore()
+        public Color ToColorTacyaRonFore()
         {
             return Color.FromArgb(TacyaRon.ForeColor);
         }
-        public Color ToColorTachaRonBack()
+        public Color ToColorTacyaRonBack()
         {
             return Color.FromArgb(TacyaRon.BackColor);
         }

@@ -76,7 +76,7 @@ namespace AllLastFriend
                 // 直撃
                 if (setting.Tensa <= scoreValue.GetOriginalScoreInt() * 2 + riichibou * setting.Kyoutaku + tsumibou * 6 * setting.Honba)
                 {
-                    cellStyle = GetCyokugeiRonCellStyle(setting);
+                    cellStyle = GetCyokugekiRonCellStyle(setting);
                 }
 
                 // 他家直撃

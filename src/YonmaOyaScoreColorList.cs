@@ -70,7 +70,7 @@ namespace AllLastFriend
                 // 直撃
                 if (setting.Tensa <= scoreValue.GetOriginalScoreInt() * 2 + riichibou * setting.Kyoutaku + tsumibou * 6 * setting.Honba)
                 {
-                    cellStyle = GetCyokugeiRonCellStyle(setting);
+                    cellStyle = GetCyokugekiRonCellStyle(setting);
                 }
 
                 // 他家直撃
@@ -110,7 +110,7 @@ namespace AllLastFriend
                 var cellStyle = new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb());
 
                 // ツモ
-                if (setting.Tensa <= scoreValue.GetOneParsonScoreInt() * 4 + riichibou * setting.Kyoutaku + tsumibou * 4 * setting.Honba)
+                if (setting.Tensa <= scoreValue.GetOnePersonScoreInt() * 4 + riichibou * setting.Kyoutaku + tsumibou * 4 * setting.Honba)
                 {
                     cellStyle = GetTumoCellStyle(setting);
                 }
@@ -119,7 +119,7 @@ namespace AllLastFriend
                 if (setting.ScoreDoutenColorChecked)
                 {
                     // 同点ツモ
-                    if (setting.Tensa == scoreValue.GetOneParsonScoreInt() * 4 + riichibou * setting.Kyoutaku + tsumibou * 4 * setting.Honba)
+                    if (setting.Tensa == scoreValue.GetOnePersonScoreInt() * 4 + riichibou * setting.Kyoutaku + tsumibou * 4 * setting.Honba)
                     {
                         cellStyle = GetDoutenTumoCellStyle(setting);
                     }

@@ -52,7 +52,7 @@ namespace AllLastFriend
             {
                 // A dealer tsumo in four-player play is paid by three players. For example,
                 // 2000オール totals 6000.
-                totalTumoList.Add((tumoScore.GetOneParsonScoreInt() * 3).ToString());
+                totalTumoList.Add((tumoScore.GetOnePersonScoreInt() * 3).ToString());
             }
 
             foreach (var manganRonScore in oyaManganRon)
@@ -62,7 +62,7 @@ namespace AllLastFriend
 
             foreach (var manganTumoScore in oyaManganTumo)
             {
-                totalTumoList.Add((manganTumoScore.GetOneParsonScoreInt() * 3).ToString());
+                totalTumoList.Add((manganTumoScore.GetOnePersonScoreInt() * 3).ToString());
             }
 
             return totalTumoList;

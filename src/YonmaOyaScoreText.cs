@@ -29,7 +29,7 @@ internal class YonmaOyaScoreText : IScoreText
     {
         foreach (ScoreValue item in _paymentScoreList.OyaTumo())
             if (item.GridIndex == indexText)
-                return "ツモ:" + (item.GetOneParsonScoreInt() * 4 + _setting.Kyoutaku * 1000 + _setting.Honba * 400).ToString();
+                return "ツモ:" + (item.GetOnePersonScoreInt() * 4 + _setting.Kyoutaku * 1000 + _setting.Honba * 400).ToString();
         return null;
     }
 
@@ -43,7 +43,7 @@ internal class YonmaOyaScoreText : IScoreText
         // Checked only after no mangan ron entry matched the index.
         foreach (ScoreValue item2 in list2)
             if (item2.GridIndex == indexText)
-                return "ツモ:" + (item2.GetOneParsonScoreInt() * 4 + _setting.Kyoutaku * 1000 + _setting.Honba * 400);
+                return "ツモ:" + (item2.GetOnePersonScoreInt() * 4 + _setting.Kyoutaku * 1000 + _setting.Honba * 400);
         return null;
     }
 
