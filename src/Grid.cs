@@ -349,19 +349,19 @@ namespace AllLastFriend
     public class ScoreColorList
     {
         private ISetting _setting;
-        private ScoreColorListFactory _paymentScoreFactory;
+        private ScoreColorListFactory _scoreColorListFactory;
         private ScoreColorListBase _scoreColorList;
         private PaymentScoreList _paymentScoreList;
 
         public ScoreColorList(ISetting setting)
         {
             _setting = setting;
-            _paymentScoreFactory = new ScoreColorListFactory(setting);
+            _scoreColorListFactory = new ScoreColorListFactory(setting);
             // The payment list depends on the settings, so it is resolved once here. A later
             // change to the settings object only reaches this object through the _setting passed
             // on each ScoreColorList call.
             _paymentScoreList = PaymentScoreListCollection.GetMahjongTypePaymentScoreList(_setting);
-            _scoreColorList = _paymentScoreFactory.GetScoreColorList(_paymentScoreList);
+            _scoreColorList = _scoreColorListFactory.GetScoreColorList(_paymentScoreList);
         }
 
         public List<int> GetRonBackColorScoreList()
@@ -429,7 +429,7 @@ namespace AllLastFriend
         /// </summary>
         private List<int> AddHeaderScoreColorList(List<int> scoreList)
         {
-            var listA = new List<int>
+            var ronHeaderColorList = new List<int>
             {
                 Color.Empty.ToArgb(),
                 Color.Empty.ToArgb(),
@@ -438,7 +438,7 @@ namespace AllLastFriend
                 Color.Empty.ToArgb()
             };
 
-            var listB = new List<int>
+            var tumoHeaderColorList = new List<int>
             {
                 Color.Empty.ToArgb(),
                 Color.Empty.ToArgb(),
@@ -447,7 +447,7 @@ namespace AllLastFriend
                 Color.Empty.ToArgb()
             };
 
-            var listC = new List<int>
+            var manganHeaderColorList = new List<int>
             {
                 Color.Empty.ToArgb(),
                 Color.Empty.ToArgb(),
@@ -459,9 +459,9 @@ namespace AllLastFriend
 
             // After these three block inserts the list is 16 longer. The single-insert indices
             // below are positions in this already-expanded list.
-            scoreList.InsertRange(88, listC);
-            scoreList.InsertRange(44, listB);
-            scoreList.InsertRange(0, listA);
+            scoreList.InsertRange(88, manganHeaderColorList);
+            scoreList.InsertRange(44, tumoHeaderColorList);
+            scoreList.InsertRange(0, ronHeaderColorList);
 
             // One placeholder per row from here down, taken in descending order for the same
             // reason as the blocks.

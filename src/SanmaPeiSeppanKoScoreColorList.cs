@@ -39,13 +39,13 @@ namespace AllLastFriend
                 return this.GetEmptyScoreColorList();
             }
 
-            var scoreBackColorList = new ScoreColorCellStyleList();
+            var scoreColorList = new ScoreColorCellStyleList();
 
-            scoreBackColorList.AddRange(ScoreColorStyleRonList(KoRon, setting));
-            scoreBackColorList.AddRange(ScoreColorStyleTumoList(KoTumo, setting));
-            scoreBackColorList.AddRange(ScoreColorStyleRonList(KoManganRon, setting));
-            scoreBackColorList.AddRange(ScoreColorStyleTumoList(KoManganTumo, setting));
-            return scoreBackColorList;
+            scoreColorList.AddRange(ScoreColorStyleRonList(KoRon, setting));
+            scoreColorList.AddRange(ScoreColorStyleTumoList(KoTumo, setting));
+            scoreColorList.AddRange(ScoreColorStyleRonList(KoManganRon, setting));
+            scoreColorList.AddRange(ScoreColorStyleTumoList(KoManganTumo, setting));
+            return scoreColorList;
         }
 
         protected override List<ScoreColorCellStyle> ScoreColorStyleRonList(ISetting setting)
@@ -74,7 +74,7 @@ namespace AllLastFriend
         /// </summary>
         private List<ScoreColorCellStyle> ScoreColorStyleRonList(List<ScoreValue> scoreList, ISetting setting)
         {
-            var scoreBackColorList = new List<ScoreColorCellStyle>();
+            var scoreColorList = new List<ScoreColorCellStyle>();
             foreach (var item in scoreList)
             {
                 // Color.Empty has an ARGB value of 0, which the grid turns back into Color.Empty,
@@ -105,9 +105,9 @@ namespace AllLastFriend
                         style = this.GetDoutenTacyaRonCellStyle(setting);
                     }
                 }
-                scoreBackColorList.Add(style);
+                scoreColorList.Add(style);
             }
-            return scoreBackColorList;
+            return scoreColorList;
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace AllLastFriend
         /// </summary>
         private List<ScoreColorCellStyle> ScoreColorStyleTumoList(List<ScoreValue> scoreList, ISetting setting)
         {
-            var scoreBackColorList = new List<ScoreColorCellStyle>();
+            var scoreColorList = new List<ScoreColorCellStyle>();
             foreach (var item in scoreList)
             {
                 ScoreColorCellStyle style = new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb());
@@ -144,9 +144,9 @@ namespace AllLastFriend
                     }
                 }
 
-                scoreBackColorList.Add(style);
+                scoreColorList.Add(style);
             }
-            return scoreBackColorList;
+            return scoreColorList;
         }
     }
 }

@@ -33,13 +33,13 @@ namespace AllLastFriend
                 return this.GetEmptyScoreColorList();
             }
 
-            var scoreBackColorList = new ScoreColorCellStyleList();
+            var scoreColorList = new ScoreColorCellStyleList();
 
-            scoreBackColorList.AddRange(ScoreColorStyleRonList(oyaRon, setting));
-            scoreBackColorList.AddRange(ScoreColorStyleTumoList(oyaTumo, setting));
-            scoreBackColorList.AddRange(ScoreColorStyleRonList(oyaManganRon, setting));
-            scoreBackColorList.AddRange(ScoreColorStyleTumoList(oyaManganTumo, setting));
-            return scoreBackColorList;
+            scoreColorList.AddRange(ScoreColorStyleRonList(oyaRon, setting));
+            scoreColorList.AddRange(ScoreColorStyleTumoList(oyaTumo, setting));
+            scoreColorList.AddRange(ScoreColorStyleRonList(oyaManganRon, setting));
+            scoreColorList.AddRange(ScoreColorStyleTumoList(oyaManganTumo, setting));
+            return scoreColorList;
         }
 
         protected override List<ScoreColorCellStyle> ScoreColorStyleRonList(ISetting setting)
@@ -68,7 +68,7 @@ namespace AllLastFriend
         /// </summary>
         private List<ScoreColorCellStyle> ScoreColorStyleRonList(List<ScoreValue> scoreList, ISetting setting)
         {
-            var scoreBackColorList = new List<ScoreColorCellStyle>();
+            var scoreColorList = new List<ScoreColorCellStyle>();
             foreach (var item in scoreList)
             {
                 ScoreColorCellStyle style = new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb());
@@ -93,9 +93,9 @@ namespace AllLastFriend
                         style = this.GetDoutenTacyaRonCellStyle(setting);
                     }
                 }
-                scoreBackColorList.Add(style);
+                scoreColorList.Add(style);
             }
-            return scoreBackColorList;
+            return scoreColorList;
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace AllLastFriend
         /// </summary>
         private List<ScoreColorCellStyle> ScoreColorStyleTumoList(List<ScoreValue> scoreList, ISetting setting)
         {
-            var scoreBackColorList = new List<ScoreColorCellStyle>();
+            var scoreColorList = new List<ScoreColorCellStyle>();
             foreach (var item in scoreList)
             {
                 ScoreColorCellStyle style = new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb());
@@ -120,9 +120,9 @@ namespace AllLastFriend
                         style = this.GetDoutenTumoCellStyle(setting);
                     }
                 }
-                scoreBackColorList.Add(style);
+                scoreColorList.Add(style);
             }
-            return scoreBackColorList;
+            return scoreColorList;
         }
 
     }

@@ -31,12 +31,12 @@ namespace AllLastFriend
 
             // Appended in the same order as the table layout: ron, tsumo, mangan ron, mangan
             // tsumo. This keeps each style aligned with its grid cell.
-            ScoreColorCellStyleList ScoreColorList = new ScoreColorCellStyleList();
-            ScoreColorList.AddRange(ScoreColorStyleRonList(KoRon, setting));
-            ScoreColorList.AddRange(ScoreColorStyleTumoList(KoTumo,setting));
-            ScoreColorList.AddRange(ScoreColorStyleRonList(KoManganRon,setting));
-            ScoreColorList.AddRange(ScoreColorStyleTumoList(KoManganTumo,setting));
-            return ScoreColorList;
+            ScoreColorCellStyleList scoreColorList = new ScoreColorCellStyleList();
+            scoreColorList.AddRange(ScoreColorStyleRonList(KoRon, setting));
+            scoreColorList.AddRange(ScoreColorStyleTumoList(KoTumo,setting));
+            scoreColorList.AddRange(ScoreColorStyleRonList(KoManganRon,setting));
+            scoreColorList.AddRange(ScoreColorStyleTumoList(KoManganTumo,setting));
+            return scoreColorList;
         }
 
         protected override List<ScoreColorCellStyle> ScoreColorStyleRonList(ISetting setting)
@@ -65,7 +65,7 @@ namespace AllLastFriend
         /// </summary>
         List<ScoreColorCellStyle> ScoreColorStyleRonList(List<ScoreValue> scoreList, ISetting setting)
         {
-            var tempoScoreColorList = new List<ScoreColorCellStyle>();
+            var scoreColorList = new List<ScoreColorCellStyle>();
 
             foreach (var scoreValue in scoreList)
             {
@@ -106,14 +106,14 @@ namespace AllLastFriend
                     }
                 }
 
-                tempoScoreColorList.Add(scoreColorCellStyle);
+                scoreColorList.Add(scoreColorCellStyle);
             }
-            return tempoScoreColorList;
+            return scoreColorList;
         }
 
         List<ScoreColorCellStyle> ScoreColorStyleTumoList(List<ScoreValue> scoreList, ISetting setting)
         {
-            var tempoScoreColorList = new List<ScoreColorCellStyle>();
+            var scoreColorList = new List<ScoreColorCellStyle>();
 
             foreach (var scoreValue in scoreList)
             {
@@ -132,9 +132,9 @@ namespace AllLastFriend
                 {
                     scoreColorCellStyle = GetDoutenTacyaRonCellStyle(setting);
                 }
-                tempoScoreColorList.Add(scoreColorCellStyle);
+                scoreColorList.Add(scoreColorCellStyle);
             }
-            return tempoScoreColorList;
+            return scoreColorList;
         }
     }
 }

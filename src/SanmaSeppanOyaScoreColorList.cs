@@ -66,7 +66,7 @@ namespace AllLastFriend
         /// </summary>
         List<ScoreColorCellStyle> ScoreColorStyleRonList(List<ScoreValue> scoreList, ISetting setting)
         {
-            var tempoScoreColorList = new List<ScoreColorCellStyle>();
+            var scoreColorList = new List<ScoreColorCellStyle>();
 
             foreach (var scoreValue in scoreList)
             {
@@ -107,14 +107,14 @@ namespace AllLastFriend
                     }
                 }
 
-                tempoScoreColorList.Add(scoreColorCellStyle);
+                scoreColorList.Add(scoreColorCellStyle);
             }
-            return tempoScoreColorList;
+            return scoreColorList;
         }
 
         List<ScoreColorCellStyle> ScoreColorStyleTumoList(List<ScoreValue> scoreList, ISetting setting)
         {
-            var tempoScoreColorList = new List<ScoreColorCellStyle>();
+            var scoreColorList = new List<ScoreColorCellStyle>();
 
             foreach (var scoreValue in scoreList)
             {
@@ -134,9 +134,9 @@ namespace AllLastFriend
                     scoreColorCellStyle = GetDoutenTumoCellStyle(setting);
                 }
 
-                tempoScoreColorList.Add(scoreColorCellStyle);
+                scoreColorList.Add(scoreColorCellStyle);
             }
-            return tempoScoreColorList;
+            return scoreColorList;
         }
     }
 }

@@ -12,10 +12,10 @@ namespace AllLastFriend
 
         private int _backColor;
 
-        public ScoreColorCellStyle(int foreColor,int BackColor)
+        public ScoreColorCellStyle(int foreColor, int backColor)
         {
             _foreColor = foreColor;
-            _backColor = BackColor;
+            _backColor = backColor;
         }
 
         public ScoreColorCellStyle()
@@ -61,12 +61,12 @@ namespace AllLastFriend
 
         public List<string> ToStringForeColorList()
         {
-            var ToStringForeColorList = new List<string>();
+            var foreColorList = new List<string>();
             foreach (var item in scoreColorCellStyleList)
             {
-                ToStringForeColorList.Add(item.ForeColor.ToString());
+                foreColorList.Add(item.ForeColor.ToString());
             }
-            return ToStringForeColorList;
+            return foreColorList;
         }
 
         public List<int> GetBackColor()
@@ -116,12 +116,12 @@ namespace AllLastFriend
         /// </summary>
         protected ScoreColorCellStyleList GetEmptyScoreColorList()
         {
-            var ScoreColorCellStyle = new ScoreColorCellStyleList();
+            var scoreColorList = new ScoreColorCellStyleList();
             for (int i = 0; i < 98; i++)
             {
-                ScoreColorCellStyle.Add(new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb()));
+                scoreColorList.Add(new ScoreColorCellStyle(Color.Empty.ToArgb(), Color.Empty.ToArgb()));
             }
-            return ScoreColorCellStyle;
+            return scoreColorList;
         }
 
         protected ScoreColorCellStyle GetCyokugekiRonCellStyle(ISetting setting)

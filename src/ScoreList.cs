@@ -4,15 +4,15 @@ namespace AllLastFriend
 {
     class ScoreList
     {
-        private readonly ScoreListFactory _paymentScoreFactory;
+        private readonly ScoreListFactory _scoreListFactory;
 
         private readonly IScoreList scoreList;
 
         public ScoreList(ISetting setting, PaymentScoreList paymentScoreList)
         {
-            _paymentScoreFactory = new ScoreListFactory(setting);
+            _scoreListFactory = new ScoreListFactory(setting);
 
-            scoreList = _paymentScoreFactory.GetScoreList(paymentScoreList);
+            scoreList = _scoreListFactory.GetScoreList(paymentScoreList);
         }
 
         /// <summary>
