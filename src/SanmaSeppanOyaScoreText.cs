@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace AllLastFriend;
 
 /// <summary>
@@ -38,15 +36,13 @@ internal class SanmaSeppanOyaScoreText : IScoreText
 
     public string GetManganText(string indexText)
     {
-        List<ScoreValue> list = _paymentScoreList.OyaManganRon();
-        List<ScoreValue> list2 = _paymentScoreList.OyaManganTumo();
-        foreach (ScoreValue item in list)
+        foreach (ScoreValue item in _paymentScoreList.OyaManganRon())
             if (item.GridIndex == indexText)
                 return "直撃：" + (item.GetOriginalScoreInt() * 2 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaSeppanTsumibou * 2).ToString() + "　他家ロン：" + (item.GetOriginalScoreInt() + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaSeppanTsumibou).ToString();
         // Only reached when the index is not in the mangan ron list.
-        foreach (ScoreValue item2 in list2)
-            if (item2.GridIndex == indexText)
-                return "ツモ：" + (item2.GetOnePersonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaSeppanTsumibou / 2 * 3);
+        foreach (ScoreValue item in _paymentScoreList.OyaManganTumo())
+            if (item.GridIndex == indexText)
+                return "ツモ：" + (item.GetOnePersonScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaSeppanTsumibou / 2 * 3);
         return null;
     }
 

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace AllLastFriend;
 
 /// <summary>
@@ -36,15 +34,13 @@ internal class SanmaTumozonKoScoreText : IScoreText
 
     public string GetManganText(string indexText)
     {
-        List<ScoreValue> list = _paymentScoreList.KoManganRon();
-        List<ScoreValue> list2 = _paymentScoreList.KoManganTumo();
-        foreach (ScoreValue item in list)
+        foreach (ScoreValue item in _paymentScoreList.KoManganRon())
             if (item.GridIndex == indexText)
                 return "直撃：" + (item.GetOriginalScoreInt() * 2 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaTumozonTsumibou * 2).ToString() + "　他家ロン：" + (item.GetOriginalScoreInt() + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaTumozonTsumibou).ToString();
         // Checked after the mangan ron list, so a shared index returns the ron text.
-        foreach (ScoreValue item2 in list2)
-            if (item2.GridIndex == indexText)
-                return "親カブリ：" + (item2.GetOyaScoreInt() * 2 + item2.GetKoScoreInt() + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaTumozonTsumibou / 2 * 3).ToString() + "　ツモ：" + (item2.GetOyaScoreInt() + item2.GetKoScoreInt() * 2 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaTumozonTsumibou / 2 * 3);
+        foreach (ScoreValue item in _paymentScoreList.KoManganTumo())
+            if (item.GridIndex == indexText)
+                return "親カブリ：" + (item.GetOyaScoreInt() * 2 + item.GetKoScoreInt() + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaTumozonTsumibou / 2 * 3).ToString() + "　ツモ：" + (item.GetOyaScoreInt() + item.GetKoScoreInt() * 2 + _setting.Kyoutaku * 1000 + _setting.Honba * _setting.SanmaTumozonTsumibou / 2 * 3);
         return null;
     }
 

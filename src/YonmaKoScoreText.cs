@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace AllLastFriend;
 
 /// <summary>
@@ -35,15 +33,13 @@ public class YonmaKoScoreText : IScoreText
 
     public string GetManganText(string indexText)
     {
-        List<ScoreValue> list = _paymentScoreList.KoManganRon();
-        List<ScoreValue> list2 = _paymentScoreList.KoManganTumo();
         // Ron list is searched first; a tsumo entry with the same index is never reached.
-        foreach (ScoreValue item in list)
+        foreach (ScoreValue item in _paymentScoreList.KoManganRon())
             if (item.GridIndex == indexText)
                 return "直撃:" + (item.GetOriginalScoreInt() * 2 + _setting.Kyoutaku * 1000 + _setting.Honba * 300 * 2).ToString() + "　他家ロン:" + (item.GetOriginalScoreInt() + _setting.Kyoutaku * 1000 + _setting.Honba * 300).ToString();
-        foreach (ScoreValue item2 in list2)
-            if (item2.GridIndex == indexText)
-                return "親カブリ:" + (item2.GetOyaScoreInt() * 2 + item2.GetKoScoreInt() * 2 + _setting.Kyoutaku * 1000 + _setting.Honba * 400).ToString() + "　ツモ:" + (item2.GetOyaScoreInt() + item2.GetKoScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * 400);
+        foreach (ScoreValue item in _paymentScoreList.KoManganTumo())
+            if (item.GridIndex == indexText)
+                return "親カブリ:" + (item.GetOyaScoreInt() * 2 + item.GetKoScoreInt() * 2 + _setting.Kyoutaku * 1000 + _setting.Honba * 400).ToString() + "　ツモ:" + (item.GetOyaScoreInt() + item.GetKoScoreInt() * 3 + _setting.Kyoutaku * 1000 + _setting.Honba * 400);
         return null;
     }
 
