@@ -400,14 +400,12 @@ namespace AllLastFriend
         {
             // The back colour list is rebuilt on every call, and each slice getter rebuilds it
             // again. AddHeaderScoreColorList inserts into whatever list this returns.
-            var source = _scoreColorList.ScoreColorList(_setting).GetBackColor();
-            return AddHeaderScoreColorList(source);
+            return AddHeaderScoreColorList(_scoreColorList.ScoreColorList(_setting).GetBackColor());
         }
 
         public List<int> GetScoreColorListForeColor()
         {
-            var source = _scoreColorList.ScoreColorList(_setting).GetForeColor();
-            return AddHeaderScoreColorList(source);
+            return AddHeaderScoreColorList(_scoreColorList.ScoreColorList(_setting).GetForeColor());
         }
 
         /// <summary>

@@ -73,8 +73,7 @@ namespace AllLastFriend
         /// </summary>
         private static PaymentScoreList ReadScoreFile(string fileName)
         {
-            var fileScoreReder = new FileScoreReader(fileName);
-            var originalScoreList = fileScoreReder.Read();
+            var originalScoreList = new FileScoreReader(fileName).Read();
             var paymentScoreList = new PaymentScoreList();
 
             paymentScoreList.AddList(originalScoreList);

@@ -129,9 +129,7 @@ namespace AllLastFriend
             int foreColor = setting.CyokugekiRon.ForeColor;
             int backColor = setting.CyokugekiRon.BackColor;
 
-            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
-
-            return tempoScoreColorCellStyle;
+            return new ScoreColorCellStyle(foreColor, backColor);
         }
 
         protected ScoreColorCellStyle GetTacyaRonCellStyle(ISetting setting)
@@ -139,9 +137,7 @@ namespace AllLastFriend
             int foreColor = setting.TacyaRon.ForeColor;
             int backColor = setting.TacyaRon.BackColor;
 
-            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
-
-            return tempoScoreColorCellStyle;
+            return new ScoreColorCellStyle(foreColor, backColor);
         }
 
         protected ScoreColorCellStyle GetDoutenCyokugekiCellStyle(ISetting setting)
@@ -149,8 +145,7 @@ namespace AllLastFriend
             int foreColor = setting.DoutenCyokugeki.ForeColor;
             int backColor = setting.DoutenCyokugeki.BackColor;
 
-            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
-            return tempoScoreColorCellStyle;
+            return new ScoreColorCellStyle(foreColor, backColor);
         }
 
         protected ScoreColorCellStyle GetDoutenTacyaRonCellStyle(ISetting setting)
@@ -158,9 +153,7 @@ namespace AllLastFriend
             int foreColor = setting.DoutenTacyaRon.ForeColor;
             int backColor = setting.DoutenTacyaRon.BackColor;
 
-            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
-
-            return tempoScoreColorCellStyle;
+            return new ScoreColorCellStyle(foreColor, backColor);
         }
 
         protected ScoreColorCellStyle GetOyakaburiCellStyle(ISetting setting)
@@ -168,9 +161,7 @@ namespace AllLastFriend
             int foreColor = setting.Oyakaburi.ForeColor;
             int backColor = setting.Oyakaburi.BackColor;
 
-            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
-
-            return tempoScoreColorCellStyle;
+            return new ScoreColorCellStyle(foreColor, backColor);
         }
 
         protected ScoreColorCellStyle GetTumoCellStyle(ISetting setting)
@@ -178,9 +169,7 @@ namespace AllLastFriend
             int foreColor = setting.Tumo.ForeColor;
             int backColor = setting.Tumo.BackColor;
 
-            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
-
-            return tempoScoreColorCellStyle;
+            return new ScoreColorCellStyle(foreColor, backColor);
         }
 
         /// <summary>
@@ -191,9 +180,7 @@ namespace AllLastFriend
             int foreColor = setting.DoutenCyokugeki.ForeColor;
             int backColor = setting.DoutenCyokugeki.BackColor;
 
-            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
-
-            return tempoScoreColorCellStyle;
+            return new ScoreColorCellStyle(foreColor, backColor);
         }
 
         /// <summary>
@@ -204,9 +191,7 @@ namespace AllLastFriend
             int foreColor = setting.DoutenTacyaRon.ForeColor;
             int backColor = setting.DoutenTacyaRon.BackColor;
 
-            var tempoScoreColorCellStyle = new ScoreColorCellStyle(foreColor, backColor);
-
-            return tempoScoreColorCellStyle;
+            return new ScoreColorCellStyle(foreColor, backColor);
         }
 
     }

@@ -52,16 +52,12 @@ namespace AllLastFriend
 
         private List<string> GetDefaultScore()
         {
-            var defaultScore = scoreList.DefaultScore();
-
-            return AddHeaderScoreList(defaultScore);
+            return AddHeaderScoreList(scoreList.DefaultScore());
         }
 
         private List<string> GetTotalTumoScore()
         {
-            var defaultScore = scoreList.TotalTumoScore();
-
-            return AddHeaderScoreList(defaultScore);
+            return AddHeaderScoreList(scoreList.TotalTumoScore());
         }
 
         /// <summary>
